@@ -47,7 +47,8 @@ public class QAVTimer : MonoBehaviour
             return;
         }
 
-        // Reusing an id replaces the stored handle without stopping the earlier coroutine.
+        // Reusing an id stops the earlier coroutine before its handle is replaced.
+        StopTimer(timerid);
         mTimerMap[timerid] = StartCoroutine(EndTimerInterval(endFunction, time));
     }
 

@@ -41,10 +41,11 @@ public class QAVTimerTests
     }
 
     [Fact]
-    public void RepeatingTimerFiresByIdUntilStopped()
+    public void RepeatingTimerFiresByIdUntilStoppedAndReusingAnIdReplacesIt()
     {
         var timer = QAVTimer.GetInstance();
         timer.StartTimer(7, 1.5f, Record("7"));
+        timer.StartTimer(8, 1.0f, Record("8 replaced"));
         timer.StartTimer(8, 1.0f, Record("8"));
         Frames(6);
         timer.StopTimer(7);
